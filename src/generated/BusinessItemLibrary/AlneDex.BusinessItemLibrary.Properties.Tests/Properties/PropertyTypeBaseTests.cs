@@ -60,6 +60,27 @@ namespace AlneDex.BusinessItemLibrary.Properties.Tests
             Assert.IsTrue(result);
         }
 
+        [Test]
+        public void IsMandatory_NoDisplayNorDefaultBehaviour_UsesHandedDefault_Sucess()
+        {
+            // -------------------------------------------------
+            // PREPARATION
+            Property.DocumentConfigurations = new DocumentConfigurationType();
+            var defaultBehaviour = new DocumentsDefaultConfiguration
+            {
+                MandatorySpecified = true,
+                Mandatory = true
+            };
+
+            // -------------------------------------------------
+            // EXECUTION
+            var result = Property.IsMandatory(DocumentsType.PurchaseOrder, DocumentsType.Request, defaultBehaviour);
+
+            // -------------------------------------------------
+            // ASSERTS
+            Assert.IsTrue(result);
+        }
+
             #endregion
             
         #endregion

@@ -1,0 +1,13 @@
+namespace AlneDex.BusinessItemLibraryProperties
+{
+  #region usings
+
+  #endregion
+  public enum DocumentsType
+  {
+    Request,
+    SalesContract,
+    PurchaseOrder,
+    SalesCredit
+  }
+}

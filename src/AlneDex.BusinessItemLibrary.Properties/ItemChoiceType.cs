@@ -1,0 +1,12 @@
+namespace AlneDex.BusinessItemLibraryProperties
+{
+  #region usings
+
+  #endregion
+  public enum ItemChoiceType
+  {
+    AddArgument,
+    Formula,
+    GrandTotal
+  }
+}

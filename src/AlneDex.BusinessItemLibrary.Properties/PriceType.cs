@@ -1,0 +1,9 @@
+namespace AlneDex.BusinessItemLibraryProperties
+{
+  #region usings
+
+  #endregion
+  public class PriceType : PropertyFormulaType
+  {
+  }
+}
