@@ -65,11 +65,8 @@ namespace AlneDex.BusinessItemLibrary.Properties.Tests
     [Test]
     public void GetGrandTotalLineValuesToSum_NullProperties_ThrowNullReferenceException()
     {
-      //Arrange
-      var result = null as KeyValuePairInsertTable;
-
       //Assert
-      ExceptionAssert.AssertNullReferenceException("Properties", () => result = Configuration.GetGrandTotalLineValuesToSum());
+      ExceptionAssert.AssertNullReferenceException("Properties", () => Configuration.GetGrandTotalLineValuesToSum());
     }
 
     [Test]
@@ -77,10 +74,9 @@ namespace AlneDex.BusinessItemLibrary.Properties.Tests
     {
       //Arrange
       Configuration.Properties = new ConfigurationItemsPropertiesType();
-      var result = null as KeyValuePairInsertTable;
 
       //Assert
-      ExceptionAssert.AssertNullReferenceException("GrandTotals", () => result = Configuration.GetGrandTotalLineValuesToSum());
+      ExceptionAssert.AssertNullReferenceException("GrandTotals", () => Configuration.GetGrandTotalLineValuesToSum());
     }
 
     [Test]
