@@ -123,7 +123,7 @@ namespace AlneDex.BusinessItemLibrary.Properties.Tests
                                                            }
                                                  }
                                  };
-      var result = null as KeyValuePairInsertTable;
+      KeyValuePairInsertTable result = null;
 
       //Act
       result = Configuration.GetGrandTotalLineValuesToSum();

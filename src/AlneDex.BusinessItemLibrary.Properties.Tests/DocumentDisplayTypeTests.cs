@@ -45,7 +45,7 @@ namespace AlneDex.BusinessItemLibrary.Properties.Tests
                                        Mandatory = true
                                      }
                  };
-      var result = null as bool?;
+      bool? result = null;
 
       //Act
       result = Document.MandatoryProperty(DocumentsType.Request);

@@ -74,7 +74,7 @@ namespace AlneDex.BusinessItemLibrary.Properties.Tests
                                   Name = "Dummyproperty4"
                                 }
                               };
-      var result = null as KeyValuePairInsertTable;
+      KeyValuePairInsertTable result = null;
 
       //Act
       result = this.Properties.GetLineValuesToSum();
@@ -125,7 +125,7 @@ namespace AlneDex.BusinessItemLibrary.Properties.Tests
                                   Name = "DummyTotalproperty5"
                                 }
                               };
-      var result = null as KeyValuePairInsertTable;
+      KeyValuePairInsertTable result = null;
 
       //Act
       result = this.Properties.GetLineValuesToSum();
